@@ -64,11 +64,10 @@ namespace JSQ
             int i = 0;
             char[] c = new char[30];
             string x1 = "";
-            // While nothing has been read, the first character is always taken, so a leading sign
-            // as in "-3" stays part of the number.
+            // While nothing has been read, a leading sign as in "-3" is taken as part of the number.
             while (HH.s[HH.i] != 0 && HH.s[HH.i] != '+' && HH.s[HH.i] != '-'
                 && HH.s[HH.i] != '(' && HH.s[HH.i] != ')' && HH.s[HH.i] != '=' && HH.s[HH.i] != '^' && HH.s[HH.i] != '*' && HH.s[HH.i] != '/' && HH.s[HH.i] != '%' && HH.s[HH.i] != '~' && HH.s[HH.i] != '!' && HH.s[HH.i] != '|' && HH.s[HH.i] != '&' && HH.s[HH.i] != '@' && HH.s[HH.i] != '<' && HH.s[HH.i] != '>' && HH.s[HH.i] != '#' && HH.s[HH.i] != '[' && HH.s[HH.i] != ']' && HH.s[HH.i] != '{' && HH.s[HH.i] != '}'
-                || (i == 0 && (HH.s[HH.i] != '-' || HH.s[HH.i] != '+')))
+                || (i == 0 && (HH.s[HH.i] == '-' || HH.s[HH.i] == '+')))
             {
                 if (HH.s[HH.i] != ' ') c[i++] = HH.s[HH.i];
 
@@ -186,7 +185,7 @@ namespace JSQ
             string B = "0.";
             j = (int)b;
             double t1, fsb;
-            if (Math.Abs(b) >= 1) fsb = Math.Abs(b) - Math.Abs(j); else fsb = b;
+            if (Math.Abs(b) >= 1) fsb = Math.Abs(b) - Math.Abs(j); else fsb = Math.Abs(b);
             j = (-j) - 1;
             double fxsb = 0;
             if (fsb != 0)
@@ -445,7 +444,7 @@ namespace JSQ
             if (Zheng == 0) Zheng_s = "0";
             while (Zheng > 0)               //把整数部分转换成字符串；
             {
-                Zheng_s = TypeChar[(int)Zheng % Type] + Zheng_s;
+                Zheng_s = TypeChar[(int)(Zheng % Type)] + Zheng_s;
                 Zheng = Zheng / Type;
             }
             int i = 0;

@@ -7,12 +7,12 @@ namespace JSQ
     class QT
     {
         /// <summary>
-        /// Keeps every array element, '\0' included.
+        /// Reads the array up to its first '\0', as StringToSz ends it.
         /// </summary>
         public static string SzToString(char[] array)
         {
             StringBuilder sbBuilder = new StringBuilder();
-            sbBuilder.Append(array);
+            for (int i = 0; i < array.Length && array[i] != '\0'; i++) sbBuilder.Append(array[i]);
             return sbBuilder.ToString();
         }
         public static void StringToSz(char[] a, String s)
