@@ -120,7 +120,8 @@ namespace JSQ
                 proc2(ref d3, ref x1);
                 while (x1 == '^' || x1 == '*' || x1 == '/' || x1 == '|' || x1 == '&' || x1 == '@' || x1 == '<' || x1 == '>' || x1 == '%' || x1 == '#' || x1 == '~' || x1 == '!')
                 {
-                    proc2(ref d2, ref x3);
+                    // '!' is postfix and takes no right operand: the next character is the operator.
+                    if (x1 == '!') x3 = HH.s[HH.i++]; else proc2(ref d2, ref x3);
                     double wql, wsr; long cunb;
                     switch (x1)
                     {

@@ -146,6 +146,7 @@ namespace JSQ.Tests
         [InlineData("7.5%2.5", "1")]
         [InlineData("8#3", "2")]
         [InlineData("5!", "120")]
+        [InlineData("5!+3", "123")]
         [InlineData("~5", "-6")]
         [InlineData("0~5", "-6")]
         [InlineData("1.5|2.25", "3.75")]
