@@ -110,7 +110,6 @@ namespace JSQ
             double d1 = 0;
             double d2 = 0;
             double d3 = 0;
-            char buf;
             char x2 = '+';
             char x1 = '+';
             char x3 = '+';
@@ -164,8 +163,7 @@ namespace JSQ
                     // The operator after the right operand continues the chain.
                     x1 = x3;
                 }
-                buf = x2;
-                switch (buf)
+                switch (x2)
                 {
                     case '+': d1 = d1 + d3; break;
                     case '-': d1 = d1 - d3; break;
@@ -313,8 +311,7 @@ namespace JSQ
             if (HH.s[0] == 0) MessageBox.Show("给的是空串！");
             // Evaluation runs even after the checks above fail; exceptions reach the caller.
             t = BDS_QZ('\0');
-            yy = (int)t;
-            return yy;
+            return (int)t;
         }
         /// <summary>
         /// Like S_Double, but returns the result as text, and "" on any failure.
@@ -453,8 +450,8 @@ namespace JSQ
             {
                 if (XiaoS == 0)             //如果小数部分为零则转换完成，跳出循环；
                     break;
-                XiaoS_S += TypeChar[(int)Math.Floor(XiaoS * (double)Type)];
-                XiaoS = XiaoS * Type - (int)Math.Floor(XiaoS * (double)Type);
+                XiaoS_S += TypeChar[(int)Math.Floor(XiaoS * Type)];
+                XiaoS = XiaoS * Type - (int)Math.Floor(XiaoS * Type);
                 i++;
             } while ((XiaoS != 0 && (i < 12)));   //把小数部分转换成字符串；
             if (fh == '-') Zheng_s = fh + Zheng_s;
@@ -474,7 +471,6 @@ namespace JSQ
 
             start1 = s.IndexOf(".");
             if (start1 == -1) start1 = s.Length;
-            else start1 = s.IndexOf(".");
 
             i2 = start1 - 1;
             j = 0;
@@ -550,7 +546,6 @@ namespace JSQ
                 do
                 {
                     i = s.IndexOf(zZ[l].ToString());
-                    j = i + 1;
                     if (i != -1)
                     {
                         ss1 = "";

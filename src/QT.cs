@@ -24,7 +24,7 @@ namespace JSQ
                 if ((s[0] == '+' || s[0] == '-') && (s[1] == '(' || s[1] == '[' || s[1] == '{' || s[1] == '+' || s[1] == '-'))
                     s = "0" + s;
             }
-            { for (int i = 0; i < s.Length; i++) a[i] = s[i]; }
+            for (int i = 0; i < s.Length; i++) a[i] = s[i];
             a[s.Length] = '\0';
         }
     }
