@@ -84,7 +84,7 @@ namespace JSQ
         /// Reads one operand: either a bracket group, evaluated up to its own closer, or a plain
         /// number.
         /// </summary>
-        public static void proc2(ref double a, ref char flag)
+        public static void operand_read(ref double a, ref char flag)
         {
             char lch = ' ';
             if (HH.s[HH.i] == '(' || HH.s[HH.i] == '[' || HH.s[HH.i] == '{')
@@ -116,12 +116,12 @@ namespace JSQ
             int c1, c2;
             while (x1 != ch && x1 != 0 && x1 != '=')
             {
-                proc2(ref d3, ref x1);
+                operand_read(ref d3, ref x1);
                 while (x1 == '^' || x1 == '*' || x1 == '/' || x1 == '|' || x1 == '&' || x1 == '@' || x1 == '<' || x1 == '>' || x1 == '%' || x1 == '#' || x1 == '~' || x1 == '!')
                 {
                     // '!' is postfix and takes no right operand: the next character is the operator.
-                    if (x1 == '!') x3 = HH.s[HH.i++]; else proc2(ref d2, ref x3);
-                    double wql, wsr; long cunb;
+                    if (x1 == '!') x3 = HH.s[HH.i++]; else operand_read(ref d2, ref x3);
+                    double xs3, xs2; long n;
                     switch (x1)
                     {
                         case '^': d3 = Math.Pow(d3, d2); break;
@@ -149,14 +149,14 @@ namespace JSQ
                             // Works on integer parts; with a whole divisor the dividend's fraction
                             // is kept: 7.5%2 gives 1.5, 7.5%2.5 gives 1. A divisor below 1 in size
                             // throws DivideByZeroException.
-                            c1 = (int)d3; c2 = (int)d2; wql = d3 - c1; wsr = d2 - c2; c1 = c1 % c2; if (wsr == 0) d3 = c1 + wql; else d3 = c1; break;
+                            c1 = (int)d3; c2 = (int)d2; xs3 = d3 - c1; xs2 = d2 - c2; c1 = c1 % c2; if (xs2 == 0) d3 = c1 + xs3; else d3 = c1; break;
                         // d3 # d2 is the d2-th root, e.g. 8#3 gives about 2; a negative d3 gives
                         // NaN.
                         case '#': d3 = Math.Exp(Math.Log(d3) / d2); break;
                         case '!':
                             // The left operand is truncated; 21! exceeds long, hence the 0..20
                             // limit. Outside it d3 stays unchanged.
-                            cunb = (long)d3; if (cunb >= 0 && cunb <= 20) d3 = JC(cunb);
+                            n = (long)d3; if (n >= 0 && n <= 20) d3 = JC(n);
                             else MessageBox.Show("阶乘n必须为非负数且小于等于20!");
                             break;
                     }
